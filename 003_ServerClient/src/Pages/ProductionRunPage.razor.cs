@@ -303,7 +303,7 @@ namespace Server.Client.Pages
             {
                 var quantityReturned = (decimal)result.Data;
 
-                await ProductionRunService.ReturnReplenishmentAsync(productionRunModel.Id.Value, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Quantity, originLocation.Id.Value);
+                await ProductionRunService.ReturnReplenishmentAsync(productionRunModel.Id.Value, StockLevelReference.FromStockLevel(stockLevel), quantityReturned, originLocation.Id.Value);
                 await LoadProductionRunAsync(productionRunModel.Id.Value);
 
                 Snackbar.Add("Movimento de saida realizado com sucesso.", Severity.Info, c => c.SnackbarVariant = Variant.Filled);

@@ -1,0 +1,25 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    public partial class AddQualityControlToRMDocumentTypeMappings
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.InsertData(
+                table: "DocumentTypeDocumentStatusMappings",
+                columns: new[] { "DocumentTypeCode", "CodDocumentStatus" },
+                values: new object[] { "RM", "QualityControl" });
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DeleteData(
+                table: "DocumentTypeDocumentStatusMappings",
+                keyColumns: new[] { "DocumentTypeCode", "CodDocumentStatus" },
+                keyValues: new object[] { "RM", "QualityControl" });
+        }
+    }
+}

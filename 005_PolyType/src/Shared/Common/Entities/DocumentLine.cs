@@ -1,0 +1,38 @@
+using PolyType;
+using Shared.Common.Enums;
+
+namespace Shared.Common.Entities;
+
+[GenerateShape]
+public partial class DocumentLine : BaseDbEntity
+{
+    public Guid? DocumentId { get; set; }
+    public DocumentLineType DocumentLineType { get; set; }
+    public int LineNumber { get; set; }
+    public Guid? OriginDocumentId { get; set; }
+    public int OriginDocumentLineNumber { get; set; }
+    public Guid? OriginDocumentLineId { get; set; }
+    public Guid? ProductId { get; set; }
+    public string Description { get; set; } = string.Empty;
+    public string ProductReference { get; set; } = string.Empty;
+    public decimal OrderedQuantity { get; set; }
+    public decimal Quantity { get; set; }
+    public Guid? UOMId { get; set; }
+    public string UOMName { get; set; } = string.Empty;
+    public string UOMAbbreviation { get; set; } = string.Empty;
+    public Guid? MainUOMId { get; set; }
+    public decimal MainUOMQuantity { get; set; }
+    public decimal UOMToMainFactor { get; set; }
+    public Guid? ProductPackagingId { get; set; }
+    public Guid? BOMId { get; set; }
+    public string GTIN { get; set; } = string.Empty;
+    public Document? Document { get; set; }
+    public Document? OriginDocument { get; set; }
+    public DocumentLine? OriginDocumentLine { get; set; }
+    public Product Product { get; set; } = null!;
+    public UOM? UOM { get; set; }
+    public UOM? MainUOM { get; set; }
+    public ProductPackaging? ProductPackaging { get; set; }
+    public BOM? BOM { get; set; }
+    public List<DocumentLineAllocation> DocumentLineAllocations { get; set; } = new();
+}

@@ -1,0 +1,8 @@
+namespace Shared.Common.Entities;
+
+public class ProductPackaging : BaseDbEntity
+{
+    public string Name { get; set; } = string.Empty;
+    public Guid? ProductId { get; set; }
+    public Guid? UOMId { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace Shared.Common.Enums;
+
+public enum OperationType
+{
+    Incoming,
+    Outgoing,
+    Internal,
+    External,
+    Production
+}

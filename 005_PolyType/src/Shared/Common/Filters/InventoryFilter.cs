@@ -1,0 +1,11 @@
+using PolyType;
+
+namespace Shared.Common.Filters;
+
+[GenerateShape]
+public partial class InventoryFilter
+{
+    public List<Guid>? ProductIds { get; set; }
+    public List<Guid>? LocationIds { get; set; }
+    public Guid? HandlingUnitId { get; set; }
+}

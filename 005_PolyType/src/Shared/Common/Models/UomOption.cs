@@ -1,0 +1,5 @@
+using Shared.Common.Entities;
+
+namespace Shared.Common.Models;
+
+public record UomOption(UOM Uom, decimal ToBaseFactor, bool AutoPack);

@@ -1,0 +1,8 @@
+using Shared.Interfaces;
+
+namespace Shared.Common.Services;
+
+/// <summary>Registered for the pages that inject it; nothing calls it yet.</summary>
+public class SequenceCounterService : ISequenceCounterService
+{
+}

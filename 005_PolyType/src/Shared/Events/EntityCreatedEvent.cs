@@ -1,0 +1,3 @@
+namespace Shared.Events;
+
+public record EntityCreatedEvent<TEntity, TKey>(TKey Id, TEntity Entity);

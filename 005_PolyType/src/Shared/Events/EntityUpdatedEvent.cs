@@ -1,0 +1,3 @@
+namespace Shared.Events;
+
+public record EntityUpdatedEvent<TEntity, TKey>(TKey Id, TEntity Entity);

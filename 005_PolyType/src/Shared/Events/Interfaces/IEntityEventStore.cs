@@ -1,0 +1,8 @@
+namespace Shared.Events.Interfaces;
+
+public interface IEntityEventStore
+{
+    /// <summary>The handler runs on the synchronization context it was registered from.</summary>
+    void RegisterHandler<TEvent>(Action<TEvent> handler);
+    void Publish<TEvent>(TEvent evt);
+}
