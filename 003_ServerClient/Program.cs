@@ -4,6 +4,8 @@ using Server.Client;
 using Shared.Data.DbContexts;
 
 var builder = WebApplication.CreateBuilder(args);
+// Serves the packages' assets (MudBlazor, the Blazor script) from the build output in any environment.
+builder.WebHost.UseStaticWebAssets();
 builder.Services.AddRazorComponents().AddInteractiveServerComponents();
 builder.Services.AddScanTerminal(builder.Configuration);
 

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Shared.Data.DbContexts;
@@ -14,5 +15,7 @@ namespace Migrations.SqlServer.Data.Migrations
         protected override void Up(MigrationBuilder migrationBuilder) => InitialSchema.Up(migrationBuilder);
 
         protected override void Down(MigrationBuilder migrationBuilder) => InitialSchema.Down(migrationBuilder);
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
     }
 }

@@ -1,4 +1,6 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.Migrations;
 
 #nullable disable
 
@@ -20,5 +22,7 @@ namespace Migrations.SqlServer.Data.Migrations
             foreach (var (code, seeded, _) in Names)
                 migrationBuilder.UpdateData(table: "EggProductionSystems", keyColumn: "Code", keyValue: code, column: "Name", value: seeded);
         }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
     }
 }

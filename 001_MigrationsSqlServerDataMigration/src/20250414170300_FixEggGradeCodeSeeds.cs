@@ -1,5 +1,7 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.Migrations;
 using Shared.Data.DbContexts;
 
 #nullable disable
@@ -24,5 +26,7 @@ namespace Migrations.SqlServer.Data.Migrations
             foreach (var (seeded, fixedCode) in Codes)
                 migrationBuilder.UpdateData(table: "EggGrades", keyColumn: "Code", keyValue: fixedCode, column: "Code", value: seeded);
         }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
     }
 }

@@ -1,4 +1,6 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.Migrations;
 
 #nullable disable
 
@@ -18,5 +20,7 @@ namespace Migrations.SqlServer.Data.Migrations
         {
             migrationBuilder.DeleteData(table: "TerminalScreens", keyColumn: "Code", keyValue: "EggsReceipt");
         }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
     }
 }

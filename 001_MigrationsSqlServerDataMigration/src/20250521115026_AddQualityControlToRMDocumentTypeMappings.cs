@@ -1,4 +1,6 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.Migrations;
 
 #nullable disable
 
@@ -21,5 +23,7 @@ namespace Migrations.SqlServer.Data.Migrations
                 keyColumns: new[] { "DocumentTypeCode", "CodDocumentStatus" },
                 keyValues: new object[] { "RM", "QualityControl" });
         }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
     }
 }

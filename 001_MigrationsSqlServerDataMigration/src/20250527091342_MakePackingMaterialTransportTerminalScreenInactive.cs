@@ -1,4 +1,6 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.Migrations;
 
 #nullable disable
 
@@ -25,4 +27,6 @@ public partial class MakePackingMaterialTransportTerminalScreenInactive
             column: "IsActive",
             value: true);
     }
+
+    protected override void BuildTargetModel(ModelBuilder modelBuilder) => InitialSchema.BuildTargetModel(modelBuilder);
 }

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 
@@ -27,58 +28,63 @@ public static class InitialSchema
 
     public static readonly (string Name, Type Type)[] DocumentLineAuditColumns = [("Id", typeof(Guid)), .. Audit];
 
+    private static readonly (string, Type)[] StockDocumentColumns =
+    [
+        ("IsFinalized", Bool), ("IsApproved", Bool), ("FinalizedAtUtc", NullableDate), ("ApprovedAtUtc", NullableDate),
+        ("CreatedAtUtc", Date), ("FinalizedByUserId", Guid), ("ApprovedByUserId", Guid), ("CreatedByUserId", Guid),
+    ];
+
+    /// <summary>Every table the chains begin with: name, key column, other columns.</summary>
+    public static readonly (string Name, (string Name, Type Type) Key, (string, Type)[] Columns)[] Tables =
+    [
+        Entity("location", ("Name", String), ("ParentId", Guid)),
+        Entity("Companies", ("Name", String)),
+        Entity("supplier", ("Name", String)),
+        Entity("SupplierLayingHouses", ("SupplierId", Guid), ("EggProducerCode", String)),
+        Entity("EggProductionSystems", ("Code", Int), ("Name", String)),
+        Entity("ProductTypes", ("Code", String), ("Name", String)),
+        Entity("StockTrackingTypes", ("Code", String), ("Name", String)),
+        Entity("UOMs", ("Name", String)),
+        Entity("ProductUoms", ("ProductId", Guid), ("UOMId", Guid), ("ToBaseFactor", Decimal), ("AutoPack", Bool)),
+        Entity("Products", ("Name", String), ("Gtin", String), ("ProductTypeId", Guid), ("StockTrackingTypeId", Guid), ("EggProductionSystemId", Guid), ("UOMId", Guid)),
+        Entity("ProductPackagings", ("Name", String), ("ProductId", Guid), ("UOMId", Guid)),
+        Entity("Lots", ("Code", String), ("ProductId", Guid), ("EggProducerCode", String), ("SupplierLotCode", String), ("LayDate", NullableDate), ("BestBeforeDate", NullableDate), ("ProductionDate", NullableDate), ("EggProducerCodeRequirement", Int), ("LayDateRequirement", Int), ("BestBeforeDateRequirement", Int), ("ProductionDateRequirement", Int)),
+        Entity("HandlingUnitTypes", ("Code", String), ("Name", String)),
+        Entity("HandlingUnits", ("HandlingUnitIdentifier", String), ("HandlingUnitTypeId", Guid)),
+        Entity("DocumentTypes", ("Code", String), ("Name", String), ("OperationType", Int)),
+        Entity("Documents", ("DocumentTypeId", Guid), ("OriginLocationId", Guid), ("DestinationLocationId", Guid), ("SupplierId", Guid), ("IsFinalized", Bool)),
+        Entity("DocumentLines", [.. DocumentLineColumns, ("BaseQuantity", Decimal), ("OrderedBaseQuantity", Decimal), ("UOMFactor", Decimal)]),
+        Entity("DocumentLineAllocations", ("DocumentLineId", Guid), ("ProductId", Guid), ("Quantity", Decimal), ("UOMId", Guid), ("LotId", Guid), ("ProductPackagingId", Guid), ("OriginHandlingUnitId", Guid), ("DestinationHandlingUnitId", Guid)),
+        Entity("bom"),
+        Entity("EggGraders", ("Name", String), ("PackingCenterLocationId", Guid), ("LocationId", Guid)),
+        Entity("ProductionRunStatuses", ("Name", String), ("Color", String), ("IsFinal", Bool)),
+        Entity("ProductionRuns", ("EggGraderId", Guid), ("ProductionRunStatusId", Guid)),
+        Entity("ProductionRunSupplies", ("ProductionRunId", Guid), ("ProductId", Guid), ("Quantity", Decimal)),
+        Entity("Series", ("Code", String)),
+        Entity("Terminals", ("Name", String), ("SeriesId", Guid)),
+        Entity("TerminalScreens", ("Code", String), ("Name", String), ("Icon", String), ("Url", String), ("IsActive", Bool), ("DocumentTypeCode", String)),
+        Entity("PackSpecs", ("Name", String)),
+        Entity("PackagingMaterialAllocations", ("ProductId", Guid), ("Quantity", Decimal)),
+        Table("StockIns", ("Id", Int), StockDocumentColumns),
+        Table("StockOuts", ("Id", Int), StockDocumentColumns),
+        Table("DocumentStatusChanges", ("Id", Int), ("StockInId", NullableInt), ("StockOutId", NullableInt), ("FromStatus", String), ("ToStatus", String), ("ChangedAtUtc", Date), ("ChangedBy", Guid), ("Reason", String)),
+        Table("DocumentStatusTable", ("CodDocumentStatus", String), ("Description", String)),
+        Table("DocumentTypeDocumentStatusMappings", ("Id", Int), ("DocumentTypeCode", String), ("CodDocumentStatus", String)),
+        Table("VisitRooms", ("Id", Int), ("QrCode", String), ("VolunteerId", NullableInt), ("PenName", String), ("FarmName", String)),
+        Table("ScheduleGraders", ("Id", Guid), ("VolunteerName", String), ("VolunteerId", NullableInt), ("FarmName", String)),
+        Table("ScheduleQrLocations", ("Id", Guid), ("Name", String), ("QrCode", String), ("GraderId", Guid)),
+        Table("Drivers", ("Id", Int), ("Name", String), ("Code", String)),
+        Table("EggGrades", ("Id", Int), ("Code", String), ("Name", String)),
+        Table("TerminalMeetInformation", ("Id", Int), ("Name", String)),
+        Table("TerminalMembers", ("Id", Int), ("Name", String)),
+        Table("TerminalTournamentEvents", ("Id", Int), ("Name", String)),
+    ];
+
     public static void Up(MigrationBuilder migrationBuilder)
     {
         var mb = migrationBuilder;
-        Entity(mb, "location", ("Name", String), ("ParentId", Guid));
-        Entity(mb, "Companies", ("Name", String));
-        Entity(mb, "supplier", ("Name", String));
-        Entity(mb, "SupplierLayingHouses", ("SupplierId", Guid), ("EggProducerCode", String));
-        Entity(mb, "EggProductionSystems", ("Code", Int), ("Name", String));
-        Entity(mb, "ProductTypes", ("Code", String), ("Name", String));
-        Entity(mb, "StockTrackingTypes", ("Code", String), ("Name", String));
-        Entity(mb, "UOMs", ("Name", String));
-        Entity(mb, "ProductUoms", ("ProductId", Guid), ("UOMId", Guid), ("ToBaseFactor", Decimal), ("AutoPack", Bool));
-        Entity(mb, "Products", ("Name", String), ("Gtin", String), ("ProductTypeId", Guid), ("StockTrackingTypeId", Guid),
-            ("EggProductionSystemId", Guid), ("UOMId", Guid));
-        Entity(mb, "ProductPackagings", ("Name", String), ("ProductId", Guid), ("UOMId", Guid));
-        Entity(mb, "Lots", ("Code", String), ("ProductId", Guid), ("EggProducerCode", String), ("SupplierLotCode", String),
-            ("LayDate", NullableDate), ("BestBeforeDate", NullableDate), ("ProductionDate", NullableDate),
-            ("EggProducerCodeRequirement", Int), ("LayDateRequirement", Int), ("BestBeforeDateRequirement", Int), ("ProductionDateRequirement", Int));
-        Entity(mb, "HandlingUnitTypes", ("Code", String), ("Name", String));
-        Entity(mb, "HandlingUnits", ("HandlingUnitIdentifier", String), ("HandlingUnitTypeId", Guid));
-        Entity(mb, "DocumentTypes", ("Code", String), ("Name", String), ("OperationType", Int));
-        Entity(mb, "Documents", ("DocumentTypeId", Guid), ("OriginLocationId", Guid), ("DestinationLocationId", Guid),
-            ("SupplierId", Guid), ("IsFinalized", Bool));
-        Entity(mb, "DocumentLines", [.. DocumentLineColumns, ("BaseQuantity", Decimal), ("OrderedBaseQuantity", Decimal), ("UOMFactor", Decimal)]);
-        Entity(mb, "DocumentLineAllocations", ("DocumentLineId", Guid), ("ProductId", Guid), ("Quantity", Decimal), ("UOMId", Guid),
-            ("LotId", Guid), ("ProductPackagingId", Guid), ("OriginHandlingUnitId", Guid), ("DestinationHandlingUnitId", Guid));
-        Entity(mb, "bom");
-        Entity(mb, "EggGraders", ("Name", String), ("PackingCenterLocationId", Guid), ("LocationId", Guid));
-        Entity(mb, "ProductionRunStatuses", ("Name", String), ("Color", String), ("IsFinal", Bool));
-        Entity(mb, "ProductionRuns", ("EggGraderId", Guid), ("ProductionRunStatusId", Guid));
-        Entity(mb, "ProductionRunSupplies", ("ProductionRunId", Guid), ("ProductId", Guid), ("Quantity", Decimal));
-        Entity(mb, "Series", ("Code", String));
-        Entity(mb, "Terminals", ("Name", String), ("SeriesId", Guid));
-        Entity(mb, "TerminalScreens", ("Code", String), ("Name", String), ("Icon", String), ("Url", String), ("IsActive", Bool),
-            ("DocumentTypeCode", String));
-        Entity(mb, "PackSpecs", ("Name", String));
-        Entity(mb, "PackagingMaterialAllocations", ("ProductId", Guid), ("Quantity", Decimal));
-
-        Table(mb, "StockIns", ("Id", Int), StockDocumentColumns);
-        Table(mb, "StockOuts", ("Id", Int), StockDocumentColumns);
-        Table(mb, "DocumentStatusChanges", ("Id", Int), ("StockInId", NullableInt), ("StockOutId", NullableInt), ("FromStatus", String),
-            ("ToStatus", String), ("ChangedAtUtc", Date), ("ChangedBy", Guid), ("Reason", String));
-        Table(mb, "DocumentStatusTable", ("CodDocumentStatus", String), ("Description", String));
-        Table(mb, "DocumentTypeDocumentStatusMappings", ("Id", Int), ("DocumentTypeCode", String), ("CodDocumentStatus", String));
-        Table(mb, "VisitRooms", ("Id", Int), ("QrCode", String), ("VolunteerId", NullableInt), ("PenName", String), ("FarmName", String));
-        Table(mb, "ScheduleGraders", ("Id", Guid), ("VolunteerName", String), ("VolunteerId", NullableInt), ("FarmName", String));
-        Table(mb, "ScheduleQrLocations", ("Id", Guid), ("Name", String), ("QrCode", String), ("GraderId", Guid));
-        Table(mb, "Drivers", ("Id", Int), ("Name", String), ("Code", String));
-        Table(mb, "EggGrades", ("Id", Int), ("Code", String), ("Name", String));
-        Table(mb, "TerminalMeetInformation", ("Id", Int), ("Name", String));
-        Table(mb, "TerminalMembers", ("Id", Int), ("Name", String));
-        Table(mb, "TerminalTournamentEvents", ("Id", Int), ("Name", String));
+        foreach (var (name, key, columns) in Tables)
+            CreateTable(mb, name, key, columns);
 
         mb.InsertData("EggProductionSystems", ["Id", "Code", "Name"], new object[,]
         {
@@ -109,16 +115,29 @@ public static class InitialSchema
             migrationBuilder.DropTable(table.Name);
     }
 
-    private static readonly (string, Type)[] StockDocumentColumns =
-    [
-        ("IsFinalized", Bool), ("IsApproved", Bool), ("FinalizedAtUtc", NullableDate), ("ApprovedAtUtc", NullableDate),
-        ("CreatedAtUtc", Date), ("FinalizedByUserId", Guid), ("ApprovedByUserId", Guid), ("CreatedByUserId", Guid),
-    ];
+    /// <summary>The tables as a model, for the migrations whose data operations need their column types.</summary>
+    public static void BuildTargetModel(ModelBuilder modelBuilder)
+    {
+        foreach (var (name, key, columns) in Tables)
+            modelBuilder.Entity(name, b =>
+            {
+                var keyProperty = b.Property(Nullable.GetUnderlyingType(key.Type) ?? key.Type, key.Name);
+                if (key.Type == typeof(string))
+                    keyProperty.HasMaxLength(50);
+                foreach (var (columnName, type) in columns)
+                    b.Property(type, columnName);
+                b.HasKey(key.Name);
+                b.ToTable(name);
+            });
+    }
 
-    private static void Entity(MigrationBuilder mb, string name, params (string, Type)[] columns) =>
-        Table(mb, name, ("Id", typeof(Guid)), [.. columns, .. Audit]);
+    private static (string, (string, Type), (string, Type)[]) Entity(string name, params (string, Type)[] columns) =>
+        (name, ("Id", typeof(Guid)), [.. columns, .. Audit]);
 
-    private static void Table(MigrationBuilder mb, string name, (string Name, Type Type) key, params (string, Type)[] columns)
+    private static (string, (string, Type), (string, Type)[]) Table(string name, (string, Type) key, params (string, Type)[] columns) =>
+        (name, key, columns);
+
+    private static void CreateTable(MigrationBuilder mb, string name, (string Name, Type Type) key, (string, Type)[] columns)
     {
         var table = new CreateTableOperation
         {
