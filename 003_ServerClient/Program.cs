@@ -16,6 +16,7 @@ using (var db = app.Services.GetRequiredService<IDbContextFactory<AppDbContext>>
     db.Database.Migrate();
 
 app.UsePathBase("/scan-terminal");
+app.UseRouting();
 app.UseAntiforgery();
 app.MapStaticAssets();
 app.MapRazorComponents<App>().AddInteractiveServerRenderMode();

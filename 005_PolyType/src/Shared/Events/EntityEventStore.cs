@@ -30,4 +30,11 @@ public class EntityEventStore : IEntityEventStore
                 context.Post(_ => action(evt), null);
         }
     }
+
+    public void UnregisterHandlers(SynchronizationContext context)
+    {
+        foreach (var handlers in _handlers.Values)
+            lock (handlers)
+                handlers.RemoveAll(x => x.Context == context);
+    }
 }

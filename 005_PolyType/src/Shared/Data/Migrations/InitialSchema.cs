@@ -169,6 +169,8 @@ public static class InitialSchema
         };
         if (!column.IsNullable)
             column.DefaultValue = Activator.CreateInstance(type);
+        if (column.ClrType == typeof(decimal))
+            (column.Precision, column.Scale) = (18, 6);
         return column;
     }
 }
