@@ -17,7 +17,7 @@ public partial class BackfillCodeInDriver
         foreach (dynamic driver in qf.Query("Drivers").WhereNull("Code").OrderBy("Id").Select("Id").Get())
         {
             while (used.Contains($"D{next:D4}")) next++;
-            qf.Query("Drivers").Where("Id", driver.Id).Update(new { Code = $"D{next:D4}" });
+            qf.Query("Drivers").Where("Id", (object)driver.Id).Update(new { Code = $"D{next:D4}" });
             used.Add($"D{next:D4}");
         }
     }

@@ -29,7 +29,7 @@ public class BackfillEggGraderVirtualLocations : Migration
 
             Guid graderId = grader == null
                 ? Guid.NewGuid()
-                : grader.Id;
+                : Guid.Parse((string)grader.Id);
 
             if (grader == null)
             {
