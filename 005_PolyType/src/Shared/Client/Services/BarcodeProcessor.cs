@@ -87,9 +87,9 @@ public partial class BarcodeProcessor(IProductService productService)
     /// <summary>YYMMDD; a day of 00 is the month's last day.</summary>
     private static DateTime? ParseDate(string? value)
     {
-        if (value == null || !DateTime.TryParseExact(value[..4] + "01", "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var month))
+        if (value == null || !DateTime.TryParseExact(value[..4] + "01", "yyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var month)
+            || !int.TryParse(value[4..], out var day))
             return null;
-        var day = int.Parse(value[4..]);
         if (day == 0)
             return month.AddMonths(1).AddDays(-1);
         return day <= DateTime.DaysInMonth(month.Year, month.Month) ? month.AddDays(day - 1) : null;
