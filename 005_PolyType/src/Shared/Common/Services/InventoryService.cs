@@ -13,11 +13,13 @@ namespace Shared.Common.Services;
 public class InventoryService(IDbContextFactory<AppDbContext> dbContextFactory) : IInventoryService
 {
     public async Task<List<StockMovement>> GetStockHistoryAsync(InventoryFilter filter) =>
-        Filter(await GetMovementsAsync(finalized: true), filter).ToList();
+        Filter(await GetMovementsAsync(finalizedOnly: true), filter).ToList();
 
     public async Task<List<StockLevel>> GetStockLevelsAsync(InventoryFilter filter, bool positiveOnly = false, bool availableOnly = false)
     {
-        var levels = Filter(await GetMovementsAsync(finalized: true), filter)
+        var movements = Filter(await GetMovementsAsync(finalizedOnly: false), filter).ToList();
+        var levels = movements
+            .Where(x => x.Document.IsFinalized)
             .GroupBy(Key)
             .Select(g => new StockLevel
             {
@@ -31,8 +33,8 @@ public class InventoryService(IDbContextFactory<AppDbContext> dbContextFactory) 
             })
             .ToList();
 
-        var reserved = Filter(await GetMovementsAsync(finalized: false), filter)
-            .Where(x => x.Direction == StockMovementDirection.Out)
+        var reserved = movements
+            .Where(x => !x.Document.IsFinalized && x.Direction == StockMovementDirection.Out)
             .ToList();
         foreach (var level in levels)
         {
@@ -52,11 +54,11 @@ public class InventoryService(IDbContextFactory<AppDbContext> dbContextFactory) 
                              && (filter.HandlingUnitId == null || filter.HandlingUnitId == x.HandlingUnit?.Id));
 
     /// <summary>Out at the origin, then In at the destination, in document order.</summary>
-    private async Task<List<StockMovement>> GetMovementsAsync(bool finalized)
+    private async Task<List<StockMovement>> GetMovementsAsync(bool finalizedOnly)
     {
         await using var db = await dbContextFactory.CreateDbContextAsync();
         var documents = await db.Documents
-            .Where(x => x.IsFinalized == finalized && !x.IsDeleted)
+            .Where(x => (x.IsFinalized || !finalizedOnly) && !x.IsDeleted)
             .Include(x => x.OriginLocation)
             .Include(x => x.DestinationLocation)
             .Include(x => x.DocumentLines).ThenInclude(x => x.DocumentLineAllocations).ThenInclude(x => x.Product.ProductUoms)
