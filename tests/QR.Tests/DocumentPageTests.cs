@@ -161,8 +161,44 @@ public class DocumentPageTests : IAsyncLifetime
 
         dialog.Find("input").Input("40");
         Assert.Null(allocation.DestinationHandlingUnit);
+        dialog.Find("input").Input("100");
         Click(dialog, "Confirmar");
-        page.WaitForAssertion(() => Assert.Equal((40m, app.Hu1.Id), (StoredAllocation(document).Quantity, StoredAllocation(document).OriginHandlingUnitId)));
+        page.WaitForAssertion(() => Assert.Equal((100m, app.Hu1.Id, app.Hu1.Id),
+            (StoredAllocation(document).Quantity, StoredAllocation(document).OriginHandlingUnitId, StoredAllocation(document).DestinationHandlingUnitId)));
+    }
+
+    private Document TransferFromHu1(decimal quantity) =>
+        app.SaveDocument(app.Transfer, app.Warehouse, app.GraderLine, app.BoxProduct, quantity, app.Hu1, null, finalized: false);
+
+    [Fact]
+    public void Cancel_leaves_the_saved_allocation_as_it_was()
+    {
+        var document = TransferFromHu1(40);
+        var page = Open(document);
+        var dialog = EditAllocation(page);
+
+        dialog.Find("input").Input("30");
+        Click(dialog, "Cancelar");
+
+        page.WaitForAssertion(() => Assert.Contains("40 Un", page.Find(".allocation").TextContent));
+        Assert.DoesNotContain("Documento guardado", Snackbars);
+        Assert.Equal(40, StoredAllocation(document).Quantity);
+    }
+
+    [Fact]
+    public void A_saved_allocation_reopens_and_confirms_while_another_open_document_still_takes_its_share()
+    {
+        var document = TransferFromHu1(40);
+        TransferFromHu1(50);
+        var page = Open(document);
+
+        Click(EditAllocation(page), "Confirmar");
+        page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));
+
+        var dialog = EditAllocation(page);
+        dialog.Find("input").Input("60");
+        Click(dialog, "Confirmar");
+        Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
     }
 
     public Task InitializeAsync()

@@ -86,15 +86,18 @@ public class ProductionRunPageTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Replenish_by_scanning_refuses_a_unit_with_no_stock_or_more_than_one()
+    public async Task Replenish_by_scanning_refuses_an_unknown_code_and_a_unit_with_no_stock_or_more_than_one()
     {
         app.Receive(app.Hu2, app.EggProduct, 10, lot: app.Lot);
         var page = RenderRun();
         page.WaitForAssertion(() => Assert.Contains("0/200", page.Markup));
 
+        await Scan(page, "NAOEXISTE123");
         await Scan(page, "HU003");
         await Scan(page, "HU002");
 
+        Assert.Contains("Codigo não encontrado", Snackbars);
+        app.JSInterop.VerifyInvoke("playAudio");
         Assert.Contains("Nenhum stock disponível neste volume HU003", Snackbars);
         Assert.Contains("Mais de um stock disponível neste volume: HU002", Snackbars);
         using var db = app.Db();

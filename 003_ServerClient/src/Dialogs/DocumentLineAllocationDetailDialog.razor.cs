@@ -126,7 +126,7 @@ public partial class DocumentLineAllocationDetailDialog
             if (DocumentLineAllocationModel.OriginHandlingUnit?.Id == DocumentLineAllocationModel.DestinationHandlingUnit?.Id)
                 return;
 
-            DocumentLineAllocationModel.OriginHandlingUnit = DocumentLineAllocationModel.DestinationHandlingUnit;
+            DocumentLineAllocationModel.DestinationHandlingUnit = DocumentLineAllocationModel.OriginHandlingUnit;
             return;
         }
         if (DocumentLineAllocationModel.OriginHandlingUnit?.Id == DocumentLineAllocationModel.DestinationHandlingUnit?.Id)
@@ -150,6 +150,7 @@ public partial class DocumentLineAllocationDetailDialog
         {
             ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.Product.Id!.Value },
             LocationIds = new List<Guid>(1) { Document.OriginLocation.Id!.Value },
+            EditedDocumentId = Document.Id,
         };
 
         var parameters = new DialogParameters<StockLevelSearchDialog>
@@ -368,6 +369,7 @@ public partial class DocumentLineAllocationDetailDialog
         {
             ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.ProductId!.Value },
             LocationIds = new List<Guid>(1) { Document.OriginLocation!.Id!.Value },
+            EditedDocumentId = Document.Id,
         };
         var allStockLevels = await
             InventoryService.GetStockLevelsAsync(

@@ -204,6 +204,7 @@ namespace Server.Client.Pages
             var handlingUnit = await HandlingUnitService.FindByLabelCodeAsync(barcodeText);
             if (handlingUnit == null)
             {
+                await ShowCodeNotFound();
                 return false;
             }
 
