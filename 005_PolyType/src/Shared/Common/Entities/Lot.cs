@@ -19,4 +19,7 @@ public class Lot : BaseDbEntity
 
     [NotMapped]
     public bool HasBestBeforeDate => BestBeforeDateRequirement != PropertyRequirement.NotApplicable;
+
+    /// <summary>What a select of lots shows.</summary>
+    public override string ToString() => Code;
 }
