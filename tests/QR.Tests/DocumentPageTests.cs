@@ -28,9 +28,9 @@ public class DocumentPageTests : IAsyncLifetime
         return page;
     }
 
-    private IRenderedComponent<DocumentLineAllocationDetailDialog> EditAllocation(IRenderedComponent<DocumentPage> page)
+    private IRenderedComponent<DocumentLineAllocationDetailDialog> EditAllocation(IRenderedComponent<DocumentPage> page, string text = "")
     {
-        page.Find(".allocation").Click();
+        page.FindAll(".allocation").First(x => x.TextContent.Contains(text)).Click();
         dialogs.WaitForAssertion(() => Assert.Contains("Volume Destino", dialogs.Markup));
         return dialogs.FindComponent<DocumentLineAllocationDetailDialog>();
     }
@@ -186,11 +186,24 @@ public class DocumentPageTests : IAsyncLifetime
     }
 
     [Fact]
-    public void A_saved_allocation_reopens_and_confirms_while_another_open_document_still_takes_its_share()
+    public void A_saved_allocation_reopens_and_confirms_while_another_open_document_and_its_own_other_allocation_still_take_their_share()
     {
         var document = TransferFromHu1(40);
         TransferFromHu1(50);
+        using (var db = app.Db())
+        {
+            db.Add(new DocumentLineAllocation { DocumentLineId = document.DocumentLines[0].Id, ProductId = app.BoxProduct.Id, Quantity = 5, UOMId = app.BoxProduct.UOMId, OriginHandlingUnitId = app.Hu1.Id });
+            db.SaveChanges();
+        }
         var page = Open(document);
+
+        var second = EditAllocation(page, "5 Un");
+        second.Find("input").Input("11");
+        Click(second, "Confirmar");
+        Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
+        second.Find("input").Input("10");
+        Click(second, "Confirmar");
+        page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));
 
         Click(EditAllocation(page), "Confirmar");
         page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));

@@ -150,7 +150,7 @@ public partial class DocumentLineAllocationDetailDialog
         {
             ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.Product.Id!.Value },
             LocationIds = new List<Guid>(1) { Document.OriginLocation.Id!.Value },
-            EditedDocumentId = Document.Id,
+            EditedAllocationId = DocumentLineAllocation.Id,
         };
 
         var parameters = new DialogParameters<StockLevelSearchDialog>
@@ -369,7 +369,7 @@ public partial class DocumentLineAllocationDetailDialog
         {
             ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.ProductId!.Value },
             LocationIds = new List<Guid>(1) { Document.OriginLocation!.Id!.Value },
-            EditedDocumentId = Document.Id,
+            EditedAllocationId = DocumentLineAllocation.Id,
         };
         var allStockLevels = await
             InventoryService.GetStockLevelsAsync(

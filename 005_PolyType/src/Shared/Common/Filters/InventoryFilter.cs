@@ -8,6 +8,6 @@ public partial class InventoryFilter
     public List<Guid>? ProductIds { get; set; }
     public List<Guid>? LocationIds { get; set; }
     public Guid? HandlingUnitId { get; set; }
-    /// <summary>The document being edited: what it takes itself still counts as available to it.</summary>
-    public Guid? EditedDocumentId { get; set; }
+    /// <summary>The allocation being edited: what it takes itself still counts as available to it.</summary>
+    public Guid? EditedAllocationId { get; set; }
 }

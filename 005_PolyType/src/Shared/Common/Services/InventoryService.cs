@@ -34,7 +34,7 @@ public class InventoryService(IDbContextFactory<AppDbContext> dbContextFactory) 
             .ToList();
 
         var reserved = movements
-            .Where(x => !x.Document.IsFinalized && x.Direction == StockMovementDirection.Out && x.Document.Id != filter.EditedDocumentId)
+            .Where(x => !x.Document.IsFinalized && x.Direction == StockMovementDirection.Out && x.Allocation.Id != filter.EditedAllocationId)
             .ToList();
         foreach (var level in levels)
         {
