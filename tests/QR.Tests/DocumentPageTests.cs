@@ -197,21 +197,23 @@ public class DocumentPageTests : IAsyncLifetime
         }
         var page = Open(document);
 
-        var second = EditAllocation(page, "5 Un");
-        second.Find("input").Input("11");
-        Click(second, "Confirmar");
-        Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
-        second.Find("input").Input("10");
-        Click(second, "Confirmar");
+        Click(EditAllocation(page, "40 Un"), "Confirmar");
         page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));
 
-        Click(EditAllocation(page), "Confirmar");
-        page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));
-
-        var dialog = EditAllocation(page);
+        var dialog = EditAllocation(page, "40 Un");
         dialog.Find("input").Input("60");
         Click(dialog, "Confirmar");
         Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
+        Click(dialog, "Cancelar");
+        app.Get<ISnackbar>().Clear();
+
+        var second = EditAllocation(page, "5 Un");
+        second.Find("input").Input("11");
+        Click(second, "Confirmar");
+        Assert.Equal(["Não existe quantidade suficiente em stock"], Snackbars);
+        second.Find("input").Input("10");
+        Click(second, "Confirmar");
+        page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));
     }
 
     public Task InitializeAsync()
