@@ -18,7 +18,7 @@ public class BackfillEggGraderVirtualLocations : Migration
     {
         QueryFactory qf = migrationBuilder.CreateSqliteQueryFactory();
 
-        dynamic rooms = qf.Query("VisitRooms").Select("QrCode", "VolunteerId", "PenName").Get();
+        dynamic rooms = qf.Query("VisitRooms").Select("QrCode", "VolunteerId", "PenName", "FarmName").Get();
 
         foreach (dynamic room in rooms)
         {

@@ -28,7 +28,7 @@ public class MigrationTests
             var migrator = db.GetService<IMigrator>();
             migrator.Migrate("20250603141205_AddPackSpecLevel");
             db.Database.ExecuteSqlRaw("""
-                INSERT INTO VisitRooms (QrCode, VolunteerId, PenName) VALUES ('QR1', 7, 'Pavilhão A'), ('QR2', 7, 'Pavilhão B'), (NULL, 8, 'Sem QR');
+                INSERT INTO VisitRooms (QrCode, VolunteerId, PenName, FarmName) VALUES ('QR1', 7, 'Pavilhão A', 'Quinta do Ovo'), ('QR2', 7, 'Pavilhão B', 'Quinta do Ovo'), (NULL, 8, 'Sem QR', 'Quinta da Serra');
                 INSERT INTO StockIns (IsFinalized, IsApproved, ApprovedAtUtc, CreatedAtUtc) VALUES (0, 1, '2025-02-02', '2025-02-01');
                 INSERT INTO StockOuts (IsFinalized, IsApproved, CreatedAtUtc) VALUES (0, 0, '2025-04-01');
                 INSERT INTO Drivers (Name, Code) VALUES ('Ana', NULL), ('Rui', 'D0001'), ('Zé', NULL);
@@ -37,7 +37,7 @@ public class MigrationTests
             migrator.Migrate();
 
             Assert.Empty(db.Database.GetPendingMigrations());
-            Assert.Equal(["Pavilhão A"], Query(db, "SELECT VolunteerName AS Value FROM ScheduleGraders"));
+            Assert.Equal(["Pavilhão A, Quinta do Ovo"], Query(db, "SELECT VolunteerName || ', ' || FarmName AS Value FROM ScheduleGraders"));
             Assert.Equal(["Pavilhão A", "Pavilhão B"], Query(db, "SELECT l.Name AS Value FROM ScheduleQrLocations l JOIN ScheduleGraders g ON g.Id = l.GraderId ORDER BY l.QrCode"));
             Assert.Equal(["1 Confirmed 2025-02-02", " Draft 2025-04-01"],
                 Query(db, "SELECT COALESCE(StockInId, '') || ' ' || ToStatus || ' ' || ChangedAtUtc AS Value FROM DocumentStatusChanges ORDER BY Id"));
