@@ -152,12 +152,12 @@ public class DocumentPageTests : IAsyncLifetime
 
         var allocation = dialog.Instance.DocumentLineAllocation;
         dialog.WaitForAssertion(() => Assert.Equal(app.Hu1.Id, allocation.OriginHandlingUnit?.Id));
-        Assert.Equal((app.Hu1.Id, 1m, "Un"), (allocation.DestinationHandlingUnit?.Id, allocation.Quantity, allocation.UOM?.Name));
+        Assert.Equal((app.Hu1.Id, 100m, "Un"), (allocation.DestinationHandlingUnit?.Id, allocation.Quantity, allocation.UOM?.Name));
         Assert.Contains("Armazém / HU001", dialog.Markup);
 
         dialog.Find("input").Input("200");
         Click(dialog, "Confirmar");
-        Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
+        dialog.WaitForAssertion(() => Assert.Contains("Não existe quantidade suficiente em stock", Snackbars));
 
         dialog.Find("input").Input("40");
         Assert.Null(allocation.DestinationHandlingUnit);
@@ -203,14 +203,14 @@ public class DocumentPageTests : IAsyncLifetime
         var dialog = EditAllocation(page, "40 Un");
         dialog.Find("input").Input("60");
         Click(dialog, "Confirmar");
-        Assert.Contains("Não existe quantidade suficiente em stock", Snackbars);
+        dialog.WaitForAssertion(() => Assert.Contains("Não existe quantidade suficiente em stock", Snackbars));
         Click(dialog, "Cancelar");
         app.Get<ISnackbar>().Clear();
 
         var second = EditAllocation(page, "5 Un");
         second.Find("input").Input("11");
         Click(second, "Confirmar");
-        Assert.Equal(["Não existe quantidade suficiente em stock"], Snackbars);
+        second.WaitForAssertion(() => Assert.Equal(["Não existe quantidade suficiente em stock"], Snackbars));
         second.Find("input").Input("10");
         Click(second, "Confirmar");
         page.WaitForAssertion(() => Assert.Contains("Documento guardado", Snackbars));

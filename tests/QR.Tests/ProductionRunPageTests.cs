@@ -69,18 +69,19 @@ public class ProductionRunPageTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Replenish_by_scanning_moves_the_unit_to_the_grader()
+    public async Task Replenish_by_scanning_moves_what_is_available_of_the_unit_to_the_grader()
     {
+        app.SaveDocument(app.Transfer, app.Warehouse, app.GraderLine, app.BoxProduct, 30, app.Hu1, null, finalized: false);
         var page = RenderRun();
         page.WaitForAssertion(() => Assert.Contains("0/200", page.Markup));
 
         await Scan(page, "HU001");
 
-        page.WaitForAssertion(() => Assert.Contains("100/200", page.Markup));
+        page.WaitForAssertion(() => Assert.Contains("70/200", page.Markup));
         Assert.Contains("Movimento de entrada realizado com sucesso.", Snackbars);
         using var db = app.Db();
-        var transfer = db.Documents.Include(x => x.DocumentLines).ThenInclude(x => x.DocumentLineAllocations).Single(x => x.DocumentTypeId == app.Transfer.Id);
-        Assert.True(transfer.IsFinalized);
+        var transfer = db.Documents.Include(x => x.DocumentLines).ThenInclude(x => x.DocumentLineAllocations).Single(x => x.IsFinalized && x.DocumentTypeId == app.Transfer.Id);
+        Assert.Equal(70, transfer.DocumentLines[0].DocumentLineAllocations[0].Quantity);
         Assert.Equal((app.Warehouse.Id, app.GraderLine.Id), (transfer.OriginLocationId, transfer.DestinationLocationId));
         Assert.Equal(app.Hu1.Id, transfer.DocumentLines[0].DocumentLineAllocations[0].DestinationHandlingUnitId);
     }
@@ -138,7 +139,7 @@ public class ProductionRunPageTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Live_on_every_terminal_a_second_page_refreshes_when_the_first_moves_stock()
+    public async Task Live_on_every_terminal_a_second_page_refreshes_when_the_first_moves_stock_and_a_closed_page_no_longer_listens()
     {
         var first = RenderRun();
         var second = RenderRun();
@@ -147,6 +148,23 @@ public class ProductionRunPageTests : IAsyncLifetime
         await Scan(first, "HU002");
 
         second.WaitForAssertion(() => Assert.Contains("50/200", second.Markup));
+
+        await app.DisposeComponentsAsync();
+        var reopened = RenderRun();
+        reopened.WaitForAssertion(() => Assert.Contains("50/200", reopened.Markup));
+        var console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            await Scan(reopened, "HU001");
+            reopened.WaitForAssertion(() => Assert.Contains("150/200", reopened.Markup));
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Single(output.ToString().Split(Environment.NewLine), "EntityCreatedEvent<Document, Guid>");
     }
 
     [Fact]

@@ -103,7 +103,7 @@ public partial class DocumentLineAllocationDetailDialog
     private List<string> EggProducerCodes = new List<string>();
     private List<ProductPackaging> ProductPackagings = new List<ProductPackaging>();
 
-    private string? QuantityDifferenceStr => QuantityDifference == decimal.Zero ? '\u00A0'.ToString() : QuantityDifference.ToString("R");
+    private string? QuantityDifferenceStr => QuantityDifference == decimal.Zero ? '\u00A0'.ToString() : QuantityDifference.ToString();
 
     private void AfterQuantityChanged()
     {
@@ -223,7 +223,8 @@ public partial class DocumentLineAllocationDetailDialog
         if (DocumentLine.OrderedQuantity > decimal.Zero
             || DocumentLineAllocationModel.DestinationHandlingUnit != null)
         {
-            value = Math.Min(value, DocumentLine.OrderedQuantity);
+            if (DocumentLine.OrderedQuantity > decimal.Zero)
+                value = Math.Min(value, DocumentLine.OrderedQuantity);
             value = Math.Max(value, 1);
             DocumentLineAllocationModel.Quantity = value;
         }

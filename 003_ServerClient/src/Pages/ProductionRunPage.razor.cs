@@ -61,6 +61,9 @@ namespace Server.Client.Pages
 
         private SettingsComponent? settingsComponent;
 
+        private Action<EntityCreatedEvent<Document, Guid>>? documentCreatedHandler;
+        private Action<EntityUpdatedEvent<Document, Guid>>? documentUpdatedHandler;
+
 
 
         private void GoBack()
@@ -93,13 +96,13 @@ namespace Server.Client.Pages
 
             await LoadProductionRunAsync(Id);
 
-            EntityEventStore.RegisterHandler<EntityCreatedEvent<Document, Guid>>(evt =>
+            EntityEventStore.RegisterHandler<EntityCreatedEvent<Document, Guid>>(documentCreatedHandler = evt =>
             {
                 Console.WriteLine($"EntityCreatedEvent<Document, Guid>");
                 RefreshReplenishments();
             });
 
-            EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+            EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(documentUpdatedHandler = evt =>
             {
                 Console.WriteLine($"EntityUpdatedEvent<Document, Guid>");
                 RefreshReplenishments();
@@ -228,7 +231,7 @@ namespace Server.Client.Pages
             }
 
             var stockLevel = availableStockLevels.First();
-            await ProductionRunService.AddReplenishmentAsync(productionRunModel.Id.Value, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Quantity);
+            await ProductionRunService.AddReplenishmentAsync(productionRunModel.Id.Value, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Available);
 
             await LoadProductionRunAsync(productionRunModel.Id.Value);
         
@@ -347,7 +350,8 @@ namespace Server.Client.Pages
         public void Dispose()
         {
             LayoutService.OnTextInputAction -= HandleTextInputAction;
-            
+            EntityEventStore.UnregisterHandler(documentCreatedHandler);
+            EntityEventStore.UnregisterHandler(documentUpdatedHandler);
         }
     }
 }

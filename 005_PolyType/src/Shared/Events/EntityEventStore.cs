@@ -31,10 +31,10 @@ public class EntityEventStore : IEntityEventStore
         }
     }
 
-    public void UnregisterHandlers(SynchronizationContext context)
+    public void UnregisterHandler<TEvent>(Action<TEvent>? handler)
     {
-        foreach (var handlers in _handlers.Values)
+        if (_handlers.TryGetValue(typeof(TEvent), out var handlers))
             lock (handlers)
-                handlers.RemoveAll(x => x.Context == context);
+                handlers.RemoveAll(x => x.Handler.Equals(handler));
     }
 }
