@@ -13,9 +13,5 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250603141205_AddPackSpecLevel")]
     public partial class AddPackSpecLevel : Migration
     {
-        public AddPackSpecLevel()
-            :base()
-        {
-        }
     }
 }

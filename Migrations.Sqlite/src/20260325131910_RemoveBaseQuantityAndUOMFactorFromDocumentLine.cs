@@ -1,14 +1,18 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
 #nullable disable
 
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-    [Microsoft.EntityFrameworkCore.Migrations.Migration("20260325131910_RemoveBaseQuantityAndUOMFactorFromDocumentLine")]
-    public partial class RemoveBaseQuantityAndUOMFactorFromDocumentLine : Microsoft.EntityFrameworkCore.Migrations.Migration
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260325131910_RemoveBaseQuantityAndUOMFactorFromDocumentLine")]
+    public partial class RemoveBaseQuantityAndUOMFactorFromDocumentLine : Migration
     {
         /// <inheritdoc />
-        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropColumn(
                 name: "BaseQuantity",
@@ -24,7 +28,7 @@ namespace Migrations.Sqlite.Data.Migrations
         }
 
         /// <inheritdoc />
-        protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.AddColumn<decimal>(
                 name: "BaseQuantity",
