@@ -42,7 +42,7 @@ namespace Server.Client.Components
             builder.AddComponentParameter(3, "EnableSelectedItemStyle", true);
             builder.AddComponentParameter(4, "ValuePresenter", ValuePresenter.ItemContent);
             builder.AddComponentParameter(5, "AnchorOrigin", Origin.BottomCenter);
-            builder.AddComponentParameter(6, "Modal", (bool?)Modal);
+            builder.AddComponentParameter(6, "Modal", Modal);
             builder.AddComponentParameter(7, "Dense", Dense);
             builder.AddComponentParameter(8, "Disabled", Disabled);
             builder.AddAttribute(9, "ChildContent", (RenderFragment)(groupsBuilder =>

@@ -41,7 +41,7 @@ namespace Server.Client.Components
             {
                 cardBuilder.OpenComponent<MudBadge>(6);
                 cardBuilder.AddComponentParameter(7, "Color", Color.Primary);
-                cardBuilder.AddComponentParameter(8, "Content", (object)Count);
+                cardBuilder.AddComponentParameter(8, "Content", Count);
                 cardBuilder.AddComponentParameter(9, "Origin", Origin.TopRight);
                 cardBuilder.AddComponentParameter(10, "Overlap", true);
                 cardBuilder.AddAttribute(11, "ChildContent", (RenderFragment)(badgeBuilder =>

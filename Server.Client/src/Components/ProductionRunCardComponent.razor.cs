@@ -37,13 +37,12 @@ namespace Server.Client.Components
                     contentBuilder.OpenComponent<MudText>(9);
                     contentBuilder.AddAttribute(10, "ChildContent", (RenderFragment)(textBuilder =>
                     {
-                        var id = ((BaseDbEntity)ProductionRun).Id;
-                        textBuilder.AddContent(11, id.HasValue ? id.Value.ToString().Substring(0, 10) : null);
+                        textBuilder.AddContent(11, ProductionRun.Id?.ToString().Substring(0, 10));
                     }));
                     contentBuilder.CloseComponent();
                     contentBuilder.AddMarkupContent(12, "\r\n            ");
                     contentBuilder.OpenComponent<MudChip<string>>(13);
-                    contentBuilder.AddComponentParameter(14, "Size", (Size?)Size.Small);
+                    contentBuilder.AddComponentParameter(14, "Size", Size.Small);
                     contentBuilder.AddComponentParameter(15, "Style", "height: 20px; margin:0; background-color: " + ProductionRun.ProductionRunStatus?.Color + "; color: white");
                     contentBuilder.AddAttribute(16, "ChildContent", (RenderFragment)(chipBuilder =>
                     {

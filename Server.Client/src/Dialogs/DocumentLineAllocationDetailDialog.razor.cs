@@ -119,9 +119,9 @@ public partial class DocumentLineAllocationDetailDialog
         );
         if (stockLevel == null) return;
 
-        var quantityInBaseUnit = stockLevel.Quantity / DocumentLineAllocationModel.SelectedUomOption?.ToBaseFactor ?? 0;
+        var quantityInSelectedUnit = stockLevel.Quantity / DocumentLineAllocationModel.SelectedUomOption?.ToBaseFactor ?? 0;
 
-        if (DocumentLineAllocationModel.Quantity == quantityInBaseUnit)
+        if (DocumentLineAllocationModel.Quantity == quantityInSelectedUnit)
         {
             if (DocumentLineAllocationModel.OriginHandlingUnit?.Id == DocumentLineAllocationModel.DestinationHandlingUnit?.Id)
                 return;
@@ -148,8 +148,8 @@ public partial class DocumentLineAllocationDetailDialog
 
         var inventoryFilter = new InventoryFilter
         {
-            ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.Product.Id!.Value },
-            LocationIds = new List<Guid>(1) { Document.OriginLocation.Id!.Value },
+            ProductIds = new List<Guid> { DocumentLineAllocationModel.Product.Id!.Value },
+            LocationIds = new List<Guid> { Document.OriginLocation.Id!.Value },
             EditedAllocationId = DocumentLineAllocation.Id,
         };
 
@@ -161,10 +161,10 @@ public partial class DocumentLineAllocationDetailDialog
         var dialog = await DialogService.ShowAsync<StockLevelSearchDialog>(null, parameters, options);
         var result = await dialog.Result;
 
-        if (result is not DialogResult dialogResult || dialogResult.Data is not StockLevel ln)
+        if (result is not DialogResult dialogResult || dialogResult.Data is not StockLevel stockLevel)
             return null;
 
-        return ln;
+        return stockLevel;
     }
 
     protected async Task ChangeStockLevel()
@@ -276,7 +276,7 @@ public partial class DocumentLineAllocationDetailDialog
             int? caseCount = result.Gs1Data.TradeItemCount ?? result.Gs1Data.VariableCount;
 
             if (DocumentLineAllocation.Quantity == decimal.Zero && caseCount is not null && caseCount > 0)
-                DocumentLineAllocation.Quantity = (decimal)caseCount.Value;
+                DocumentLineAllocation.Quantity = caseCount.Value;
 
             if (DocumentLineAllocation.Lot == null) return true;
 
@@ -353,7 +353,7 @@ public partial class DocumentLineAllocationDetailDialog
         }
         else
         {
-            RefreshEggproducerCodes();
+            RefreshEggProducerCodes();
         }
 
         OriginalQuantity = DocumentLine.OrderedQuantity == decimal.Zero
@@ -368,17 +368,15 @@ public partial class DocumentLineAllocationDetailDialog
     {
         var inventoryFilter = new InventoryFilter
         {
-            ProductIds = new List<Guid>(1) { DocumentLineAllocationModel.ProductId!.Value },
-            LocationIds = new List<Guid>(1) { Document.OriginLocation!.Id!.Value },
+            ProductIds = new List<Guid> { DocumentLineAllocationModel.ProductId!.Value },
+            LocationIds = new List<Guid> { Document.OriginLocation!.Id!.Value },
             EditedAllocationId = DocumentLineAllocation.Id,
         };
-        var allStockLevels = await
+        AllStockLevels = await
             InventoryService.GetStockLevelsAsync(
             inventoryFilter,
             true,
             true);
-
-        AllStockLevels = allStockLevels;
     }
 
     private async Task RefreshLots()
@@ -397,7 +395,7 @@ public partial class DocumentLineAllocationDetailDialog
                                     .ToList();
     }
 
-    private void RefreshEggproducerCodes()
+    private void RefreshEggProducerCodes()
     {
         if (DocumentLineAllocation.Product.StockTrackingType.Code == "lot"
             && Document.DocumentType.OperationType != OperationType.Outgoing
@@ -434,10 +432,10 @@ public partial class DocumentLineAllocationDetailDialog
         var dialog = await DialogService.ShowAsync<NewEggProducerCodeDialog>(null, parameters, options);
         var result = await dialog.Result;
 
-        if (result is not DialogResult dialogResult || dialogResult.Data is not string test)
+        if (result is not DialogResult dialogResult || dialogResult.Data is not string eggProducerCode)
             return null;
 
-        return test;
+        return eggProducerCode;
     }
 
     private void SetQuantity(decimal quantity)

@@ -136,8 +136,7 @@ namespace Server.Client.Pages
         }
         private async Task RefreshReplenishments()
         {
-            var items = await ProductionReplenishmentService.CalculateReplenishmentsAsync(productionRunModel);
-            replenishments = items;
+            replenishments = await ProductionReplenishmentService.CalculateReplenishmentsAsync(productionRunModel);
             StateHasChanged();
         }
 
